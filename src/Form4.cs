@@ -18,10 +18,10 @@ namespace WindowsApplication1
             this.Paint += new PaintEventHandler(Form4_Paint);
             // The Bitmap constructor throws if the file cannot be found or read, so the form
             // cannot be created without both images.
-            Image image = new Bitmap("D:/Work/конь.jpg");
+            Image image = new Bitmap("конь.jpg");
             texturedBGroundBrush = new TextureBrush(image);
 
-            Image image2 = new Bitmap("D:/Work/конь2.jpg");
+            Image image2 = new Bitmap("конь2.jpg");
             texturedTextBrush = new TextureBrush(image2);
         }
         private Brush texturedTextBrush;

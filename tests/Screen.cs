@@ -7,7 +7,7 @@ using Xunit.Sdk;
 namespace WindowsApplication1.Tests
 {
     /// <summary>
-    /// Читает пиксели с экрана, пока формы обрабатывают свои сообщения.
+    /// Reads pixels back from the screen while the forms handle their messages.
     /// </summary>
     static class Screen
     {

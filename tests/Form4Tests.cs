@@ -1,0 +1,117 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WindowsApplication1.Tests
+{
+    public class Form4Tests
+    {
+        // Colours of the placeholders src/конь.jpg, src/конь2.jpg and src/op.ico.
+        static readonly Color Background = Color.FromArgb(224, 224, 224);
+        static readonly Color Text = Color.FromArgb(0, 90, 0);
+        static readonly Color Icon = Color.FromArgb(255, 128, 0);
+
+        static bool Near(Color a, Color b)
+        {
+            return Math.Abs(a.R - b.R) < 24 && Math.Abs(a.G - b.G) < 24 && Math.Abs(a.B - b.B) < 24;
+        }
+
+        // Whether any screen pixel in the area of the form passes the test.
+        static bool Holds(Form form, Rectangle area, Func<Color, bool> test)
+        {
+            using (Bitmap shot = new Bitmap(area.Width, area.Height))
+            {
+                using (Graphics g = Graphics.FromImage(shot))
+                {
+                    g.CopyFromScreen(form.PointToScreen(area.Location), Point.Empty, area.Size);
+                }
+                return Any(shot, test);
+            }
+        }
+
+        static bool Any(Bitmap shot, Func<Color, bool> test)
+        {
+            for (int x = 0; x < shot.Width; x++)
+            {
+                for (int y = 0; y < shot.Height; y++)
+                {
+                    if (test(shot.GetPixel(x, y)))
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        static Form4 Shown()
+        {
+            Form4 form = new Form4();
+            form.Show();
+            Point corner = form.PointToScreen(new Point(690, 420));
+            Screen.WaitFor(() => Near(Color.FromArgb(Screen.Pixel(corner)), Background), "the form is painted");
+            return form;
+        }
+
+        [Fact]
+        public void PaintFillsTexturedBackgroundAndText()
+        {
+            using (Form4 form = new Form4())
+            using (Bitmap shot = new Bitmap(form.Width, form.Height))
+            {
+                form.DrawToBitmap(shot, new Rectangle(0, 0, form.Width, form.Height));
+                Point client = form.PointToScreen(Point.Empty);
+                Rectangle title = new Rectangle(client.X - form.Left, client.Y - form.Top, form.ClientSize.Width, 90);
+
+                Assert.True(Near(shot.GetPixel(title.X + 600, title.Y + 400), Background));
+                using (Bitmap top = shot.Clone(title, shot.PixelFormat))
+                {
+                    Assert.True(Any(top, c => Near(c, Text)));
+                }
+            }
+        }
+
+        [Fact]
+        public void MouseDownDrawsTheIconAtEachPress()
+        {
+            using (Form4 form = Shown())
+            {
+                MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (Point press in new[] { new Point(500, 250), new Point(600, 300) })
+                {
+                    Point spot = form.PointToScreen(new Point(press.X + 16, press.Y + 16));
+                    Assert.True(Near(Color.FromArgb(Screen.Pixel(spot)), Background));
+                    onMouseDown.Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, press.X, press.Y, 0) });
+                    Screen.WaitFor(() => Near(Color.FromArgb(Screen.Pixel(spot)), Icon), "the icon at " + press);
+                }
+            }
+        }
+
+        [Fact]
+        public void Button1DrawsGradientsAndHatches()
+        {
+            using (Form4 form = Shown())
+            {
+                Rectangle[] swatches = { new Rectangle(150, 250, 100, 50), new Rectangle(370, 250, 100, 50) };
+                Rectangle ellipse = new Rectangle(285, 250, 50, 25);
+                foreach (Rectangle area in swatches)
+                {
+                    Assert.True(Near(Color.FromArgb(Screen.Pixel(form.PointToScreen(area.Location))), Background));
+                }
+
+                ((Button)form.Controls["button1"]).PerformClick();
+
+                Func<Color, bool> red = c => c.R > c.B + 60 && c.R > c.G + 60;
+                Func<Color, bool> blue = c => c.B > c.R + 60 && c.B > c.G + 60;
+                foreach (Rectangle area in swatches)
+                {
+                    Screen.WaitFor(() => Holds(form, area, red) && Holds(form, area, blue), "a swatch at " + area);
+                }
+                Screen.WaitFor(() => Holds(form, ellipse, c => c.GetBrightness() < 0.1)
+                    && Holds(form, ellipse, c => c.GetBrightness() > 0.9), "a hatch ellipse");
+            }
+        }
+    }
+}

@@ -51,7 +51,7 @@ namespace WindowsApplication1.Tests
             Form4 form = new Form4();
             form.Show();
             Point corner = form.PointToScreen(new Point(690, 420));
-            Screen.WaitFor(() => Near(Color.FromArgb(Screen.Pixel(corner)), Background), "the form is painted");
+            Screen.WaitFor(() => Near(Screen.Pixel(corner), Background), "the form is painted");
             return form;
         }
 
@@ -59,17 +59,11 @@ namespace WindowsApplication1.Tests
         public void PaintFillsTexturedBackgroundAndText()
         {
             using (Form4 form = new Form4())
-            using (Bitmap shot = new Bitmap(form.Width, form.Height))
+            using (Bitmap shot = Screen.Painted(form))
+            using (Bitmap title = shot.Clone(new Rectangle(0, 0, shot.Width, 90), shot.PixelFormat))
             {
-                form.DrawToBitmap(shot, new Rectangle(0, 0, form.Width, form.Height));
-                Point client = form.PointToScreen(Point.Empty);
-                Rectangle title = new Rectangle(client.X - form.Left, client.Y - form.Top, form.ClientSize.Width, 90);
-
-                Assert.True(Near(shot.GetPixel(title.X + 600, title.Y + 400), Background));
-                using (Bitmap top = shot.Clone(title, shot.PixelFormat))
-                {
-                    Assert.True(Any(top, c => Near(c, Text)));
-                }
+                Assert.True(Near(shot.GetPixel(600, 400), Background));
+                Assert.True(Any(title, c => Near(c, Text)));
             }
         }
 
@@ -82,9 +76,9 @@ namespace WindowsApplication1.Tests
                 foreach (Point press in new[] { new Point(500, 250), new Point(600, 300) })
                 {
                     Point spot = form.PointToScreen(new Point(press.X + 16, press.Y + 16));
-                    Assert.True(Near(Color.FromArgb(Screen.Pixel(spot)), Background));
+                    Assert.True(Near(Screen.Pixel(spot), Background));
                     onMouseDown.Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, press.X, press.Y, 0) });
-                    Screen.WaitFor(() => Near(Color.FromArgb(Screen.Pixel(spot)), Icon), "the icon at " + press);
+                    Screen.WaitFor(() => Near(Screen.Pixel(spot), Icon), "the icon at " + press);
                 }
             }
         }
@@ -98,7 +92,7 @@ namespace WindowsApplication1.Tests
                 Rectangle ellipse = new Rectangle(285, 250, 50, 25);
                 foreach (Rectangle area in swatches)
                 {
-                    Assert.True(Near(Color.FromArgb(Screen.Pixel(form.PointToScreen(area.Location))), Background));
+                    Assert.True(Near(Screen.Pixel(form.PointToScreen(area.Location)), Background));
                 }
 
                 ((Button)form.Controls["button1"]).PerformClick();

@@ -11,7 +11,7 @@ namespace WindowsApplication1.Tests
     /// </summary>
     static class Screen
     {
-        public static int Pixel(Point point)
+        public static Color Pixel(Point point)
         {
             using (Bitmap shot = new Bitmap(1, 1))
             {
@@ -19,7 +19,19 @@ namespace WindowsApplication1.Tests
                 {
                     g.CopyFromScreen(point, Point.Empty, shot.Size);
                 }
-                return shot.GetPixel(0, 0).ToArgb();
+                return shot.GetPixel(0, 0);
+            }
+        }
+
+        // The client area of the form as its Paint draws it.
+        public static Bitmap Painted(Form form)
+        {
+            using (Bitmap whole = new Bitmap(form.Width, form.Height))
+            {
+                form.DrawToBitmap(whole, new Rectangle(0, 0, form.Width, form.Height));
+                Point client = form.PointToScreen(Point.Empty);
+                Rectangle area = new Rectangle(new Point(client.X - form.Left, client.Y - form.Top), form.ClientSize);
+                return whole.Clone(area, whole.PixelFormat);
             }
         }
 

@@ -18,16 +18,12 @@ namespace WindowsApplication1.Tests
             return Math.Abs(a.R - b.R) < 24 && Math.Abs(a.G - b.G) < 24 && Math.Abs(a.B - b.B) < 24;
         }
 
-        // Whether any screen pixel in the area of the form passes the test.
-        static bool Holds(Form form, Rectangle area, Func<Color, bool> test)
+        // Whether each test is passed by some screen pixel in the area of the form.
+        static bool Holds(Form form, Rectangle area, params Func<Color, bool>[] tests)
         {
-            using (Bitmap shot = new Bitmap(area.Width, area.Height))
+            using (Bitmap shot = Screen.Shot(form.PointToScreen(area.Location), area.Size))
             {
-                using (Graphics g = Graphics.FromImage(shot))
-                {
-                    g.CopyFromScreen(form.PointToScreen(area.Location), Point.Empty, area.Size);
-                }
-                return Any(shot, test);
+                return Array.TrueForAll(tests, test => Any(shot, test));
             }
         }
 
@@ -101,10 +97,9 @@ namespace WindowsApplication1.Tests
                 Func<Color, bool> blue = c => c.B > c.R + 60 && c.B > c.G + 60;
                 foreach (Rectangle area in swatches)
                 {
-                    Screen.WaitFor(() => Holds(form, area, red) && Holds(form, area, blue), "a swatch at " + area);
+                    Screen.WaitFor(() => Holds(form, area, red, blue), "a swatch at " + area);
                 }
-                Screen.WaitFor(() => Holds(form, ellipse, c => c.GetBrightness() < 0.1)
-                    && Holds(form, ellipse, c => c.GetBrightness() > 0.9), "a hatch ellipse");
+                Screen.WaitFor(() => Holds(form, ellipse, c => c.GetBrightness() < 0.1, c => c.GetBrightness() > 0.9), "a hatch ellipse");
             }
         }
     }

@@ -11,14 +11,20 @@ namespace WindowsApplication1.Tests
     /// </summary>
     static class Screen
     {
+        public static Bitmap Shot(Point point, Size size)
+        {
+            Bitmap shot = new Bitmap(size.Width, size.Height);
+            using (Graphics g = Graphics.FromImage(shot))
+            {
+                g.CopyFromScreen(point, Point.Empty, size);
+            }
+            return shot;
+        }
+
         public static Color Pixel(Point point)
         {
-            using (Bitmap shot = new Bitmap(1, 1))
+            using (Bitmap shot = Shot(point, new Size(1, 1)))
             {
-                using (Graphics g = Graphics.FromImage(shot))
-                {
-                    g.CopyFromScreen(point, Point.Empty, shot.Size);
-                }
                 return shot.GetPixel(0, 0);
             }
         }

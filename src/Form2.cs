@@ -114,6 +114,7 @@ namespace WindowsApplication1
             // timer1
             // 
             this.timer1.Enabled = true;
+            this.timer1.Interval = 200;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // Form2
@@ -149,10 +150,6 @@ namespace WindowsApplication1
             {
                 g.FillRectangle(sb2, 341, 11, 88, (i));
                 i += 3;
-                
-                // Sleep blocks the UI thread for 200 ms each tick, so the window does not respond
-                // to input or repaint during that pause.
-                System.Threading.Thread.Sleep(200);
             }
             else
             {               
@@ -161,6 +158,9 @@ namespace WindowsApplication1
                 // rectangle drawn in Form2_Paint.
                 g.FillRectangle(sb, 340, 10, 90, 120);
             }
+            sb2.Dispose();
+            sb.Dispose();
+            g.Dispose();
         }
     }
 }

@@ -35,6 +35,8 @@ namespace WindowsApplication1
             // this throw on every click.
             Icon icon = new Icon("op.ico");
             gi.DrawIcon(icon, e.X, e.Y);
+            icon.Dispose();
+            gi.Dispose();
 
         }
 
@@ -130,9 +132,11 @@ namespace WindowsApplication1
             // The background fills the whole client area first so the text is drawn on top of it;
             // later drawing from mouse and button events is lost on the next repaint.
             graph.FillRectangle(this.texturedBGroundBrush, fillRect);
+            Font font = new Font("Arial", 60, FontStyle.Italic | FontStyle.Bold);
             graph.DrawString("Компьютерная графика",
-            new Font("Arial", 60, FontStyle.Italic | FontStyle.Bold),
+            font,
             texturedTextBrush, fillRect);
+            font.Dispose();
         }
         #endregion
 

@@ -1,4 +1,7 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -29,6 +32,12 @@ namespace WindowsApplication1.Tests
                 form.Show();
                 Point top = form.PointToScreen(new Point(385, 14));
                 Point bottom = form.PointToScreen(new Point(385, 125));
+
+                // A tick that grows the bar returns at once, so the window keeps handling input.
+                MethodInfo tick = typeof(Form2).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic);
+                Stopwatch watch = Stopwatch.StartNew();
+                tick.Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.True(watch.ElapsedMilliseconds < 100, "a tick blocks the window for " + watch.ElapsedMilliseconds + " ms");
 
                 Screen.WaitFor(() => Screen.Pixel(top).ToArgb() == Color.White.ToArgb(), "the bar starts at the top");
                 Screen.WaitFor(() => Screen.Pixel(bottom).ToArgb() == Color.White.ToArgb(), "the bar fills the rectangle");

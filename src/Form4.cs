@@ -46,6 +46,8 @@ namespace WindowsApplication1
             Rectangle rectangle = new Rectangle(0, 10, 100, 100);
             LinearGradientBrush l = null;
             int i = 10;
+            Font font = new Font("Times New Roman", 10);
+            SolidBrush black = new SolidBrush(Color.Black);
             Array LinearGradientModes = Enum.GetValues(typeof(LinearGradientMode));            
             for (int counter = 0; counter < LinearGradientModes.Length; counter++)
             {
@@ -53,8 +55,9 @@ namespace WindowsApplication1
                 l = new LinearGradientBrush(rectangle, Color.Red, Color.Blue, mode);
                 // Labels are drawn at x=0 and y 10, 90, 170, 250 for the four gradient modes, next
                 // to each swatch.
-                g.DrawString(mode.ToString(), new Font("Times New Roman", 10), new SolidBrush(Color.Black), 0, i);
+                g.DrawString(mode.ToString(), font, black, 0, i);
                 g.FillRectangle(l, 150, i, 100, 50);
+                l.Dispose();
                 i += 80;
             }
 
@@ -66,6 +69,7 @@ namespace WindowsApplication1
                 HatchStyle style = (HatchStyle)HatchStyles.GetValue(counter);
                 HatchBrush h = new HatchBrush(style, Color.White, Color.Black);
                 g.FillEllipse(h, 260, j, 100, 25);
+                h.Dispose();
                 j += 80;
             }           
 
@@ -78,10 +82,14 @@ namespace WindowsApplication1
             {
                 LinearGradientMode mode2 = (LinearGradientMode)LinearGradientModes2.GetValue(counter);
                 l2 = new LinearGradientBrush(rectangle, Color.Red, Color.Blue, mode2);
-                g.DrawString(mode2.ToString(), new Font("Times New Roman", 10), new SolidBrush(Color.Black), 0, i2);
+                g.DrawString(mode2.ToString(), font, black, 0, i2);
                 g.FillRectangle(l2, 370, i2, 100, 50);
+                l2.Dispose();
                 i2 += 80;
             }
+            font.Dispose();
+            black.Dispose();
+            g.Dispose();
 
 
         }

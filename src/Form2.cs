@@ -34,12 +34,12 @@ namespace WindowsApplication1
             SolidBrush sb = new SolidBrush(Color.Black);
             g.FillRectangle(sb, 340, 10, 90, 120);
 
-            g.DrawLine(new System.Drawing.Pen(Brushes.Blue, 1),10, 5,200,5);
+            using (Pen pl = new System.Drawing.Pen(Brushes.Blue, 1)) g.DrawLine(pl,10, 5,200,5);
             
             SolidBrush sb2 = new SolidBrush(Color.Yellow);
             g.FillEllipse(sb2, 10, 150, 100, 130);
-            g.DrawArc(new System.Drawing.Pen(Color.Indigo, 2), 120, 150,30, 70, 70,270);
-            g.DrawPie(new System.Drawing.Pen(Brushes.Brown), 190, 150,80, 80, 100,100);
+            using (Pen pa = new System.Drawing.Pen(Color.Indigo, 2)) g.DrawArc(pa, 120, 150,30, 70, 70,270);
+            using (Pen pp = new System.Drawing.Pen(Brushes.Brown)) g.DrawPie(pp, 190, 150,80, 80, 100,100);
             SolidBrush sb3 = new SolidBrush(Color.Tomato);
             g.FillPie(sb3, 270, 150, 130, 130, 30, 270);
 
@@ -61,7 +61,7 @@ namespace WindowsApplication1
                new Point(185,300)
             };
 
-                g.DrawPolygon(new System.Drawing.Pen(Color.Lime, 2), curveP1);
+                using (Pen pg = new System.Drawing.Pen(Color.Lime, 2)) g.DrawPolygon(pg, curveP1);
                 SolidBrush s = new SolidBrush(Color.White);
                 // The last point repeats the first, so the closed curve passes through 185,300
                 // twice.
@@ -82,7 +82,13 @@ namespace WindowsApplication1
             };
             // DrawBeziers needs 4 points, or 3 more per extra segment; these four make one cubic
             // curve from point1 to point4 with point2 and point3 as control points.
-            g.DrawBeziers(new System.Drawing.Pen(Color.Salmon, 2), curvePoints);
+            using (Pen pb = new System.Drawing.Pen(Color.Salmon, 2)) g.DrawBeziers(pb, curvePoints);
+            s.Dispose();
+            sb3.Dispose();
+            sb2.Dispose();
+            sb.Dispose();
+            p2.Dispose();
+            p.Dispose();
         }
 
         private void Form2_Load(object sender, EventArgs e)

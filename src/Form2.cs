@@ -153,7 +153,7 @@ namespace WindowsApplication1
             // border of the 340,10,90,120 rectangle stays visible.
             if (i < 120)
             {
-                g.FillRectangle(sb2, 341, 11, 88, (i));
+                g.FillRectangle(sb2, 341, 11, 88, i);
                 i += 3;
             }
             else
